@@ -24,7 +24,7 @@ namespace c
             }
         }
 
-        public static Assembly Resolver(object __unnamed000, ResolveEventArgs args)
+        public static Assembly Resolver(object sender, ResolveEventArgs args)
         {
             string text = null;
             Assembly assembly = null;
