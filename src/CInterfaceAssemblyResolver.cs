@@ -56,9 +56,7 @@ namespace c
             m_path = null;
             m_assemblyName = null;
             // Subscribing in the static constructor hooks resolution on first use of this class.
-            AppDomain currentDomain = AppDomain.CurrentDomain;
-            ResolveEventHandler resolveEventHandler = new ResolveEventHandler(Resolver);
-            currentDomain.AssemblyResolve += resolveEventHandler;
+            AppDomain.CurrentDomain.AssemblyResolve += Resolver;
         }
     }
 }
